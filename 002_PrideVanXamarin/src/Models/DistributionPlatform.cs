@@ -12,6 +12,9 @@ namespace PrideVan.Xamarin.Models
         MicrosoftStore,
         AppleAppStore,
         SamsungGalaxyStore,
-        HuaweiAppStore
+        HuaweiAppStore,
+        Development,
+        Test,
+        Store
     }
 }

@@ -46,7 +46,7 @@ namespace PrideVan.Xamarin.Services.Implementations
             mainMasterDetailPage.IsPresented = false;
 
             tracker.TrackEvent(TrackingEventCategoryCore.Action.ToString(), TrackingGeneralEventActionCore.Navigation.ToString(),
-                ("PageTitle", navigationPage.Title));
+                ("PageTitle", navigationPage.CurrentPage.Title));
             // Task.Delay above is the only real await, so on other platforms this method finishes
             // synchronously.
             await Task.CompletedTask;

@@ -39,11 +39,11 @@ namespace PrideVan.Xamarin.ViewModels.Implementations
             => "by " + deploymentParameterProvider.Author + ".";
 
         /// <summary>
-        /// Ads show in every mode except Inactive.
+        /// Ads show in every mode except Disabled.
         /// </summary>
         [DoNotNotify]
         public bool IsAdvertisementEnabled
-            => featureStatusParameterProvider.AdvertisementMode != FeatureStatus.Inactive;
+            => featureStatusParameterProvider.AdvertisementMode != AdvertisementMode.Disabled;
 
         /// <summary>
         /// New metadata is built on every read, always from the production about-screen ad unit

@@ -17,7 +17,7 @@ namespace MarkdownDocumentViewer.Common.Xamarin.ViewModels.Implementations
     /// View model behind the compiled viewer page; holds the HTML produced from the Markdown text
     /// and raises change notifications for the page bindings.
     /// </summary>
-    public class CompiledViewerViewModel : ICompiledViewerViewModel
+    public class CompiledViewerViewModel : ICompiledViewerViewModel, INotifyPropertyChanged
     {
         #region Variables
 
@@ -115,9 +115,9 @@ namespace MarkdownDocumentViewer.Common.Xamarin.ViewModels.Implementations
         }
 
         /// <summary>
-        /// Any mode other than Inactive counts as enabled.
+        /// Any mode other than Disabled counts as enabled.
         /// </summary>
-        public bool IsAdvertisementEnabled => featureStatusParameterProvider.AdvertisementMode != FeatureMode.Inactive;
+        public bool IsAdvertisementEnabled => featureStatusParameterProvider.AdvertisementMode != AdvertisementMode.Disabled;
 
         /// <summary>
         /// Built anew on every read from the compiled viewer ad unit ids.

@@ -25,7 +25,7 @@ namespace MarkdownDocumentViewer.Common.Xamarin.ViewModels.Implementations
     /// View model behind the editor page: loads text from a picked file, clears it, and converts it
     /// to HTML before navigating to the compiled viewer.
     /// </summary>
-    public class EditorViewModel : IEditorViewModel
+    public class EditorViewModel : IEditorViewModel, INotifyPropertyChanged
     {
         #region Variables
 
@@ -233,9 +233,9 @@ namespace MarkdownDocumentViewer.Common.Xamarin.ViewModels.Implementations
         }
 
         /// <summary>
-        /// Any mode other than Inactive counts as enabled.
+        /// Any mode other than Disabled counts as enabled.
         /// </summary>
-        public bool IsAdvertisementEnabled => featureStatusParameterProvider.AdvertisementMode != FeatureMode.Inactive;
+        public bool IsAdvertisementEnabled => featureStatusParameterProvider.AdvertisementMode != AdvertisementMode.Disabled;
 
         /// <summary>
         /// Uses the editor ad unit ids; built anew on every read.

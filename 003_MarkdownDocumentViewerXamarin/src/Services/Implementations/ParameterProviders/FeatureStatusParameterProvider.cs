@@ -39,12 +39,12 @@ namespace MarkdownDocumentViewer.Xamarin.Services.Implementations.ParameterProvi
         /// <inheritdoc />
         public AdvertisementMode AdvertisementMode => deploymentParameterProvider.DistributionPlatform != DistributionPlatform.Development
                                                           ? AdvertisementMode.Production
-                                                          : AdvertisementMode.None;
+                                                          : AdvertisementMode.Disabled;
 
         /// <inheritdoc />
         public bool IsTrackingEnabled => deploymentParameterProvider.DistributionPlatform != DistributionPlatform.Development;
 
         /// <inheritdoc />
-        public FeaturesTier FeaturesTier => FeaturesTier.Full;
+        public FeaturesTier FeaturesTier => FeaturesTier.Professional;
     }
 }
