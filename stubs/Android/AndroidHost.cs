@@ -47,7 +47,7 @@ namespace MarkdownDocumentViewer.Xamarin.Android
         public bool Execute(string command)
         {
             string verb = command.Split(' ')[0];
-            string argument = command.Substring(verb.Length).Trim();
+            string argument = command.Substring(Math.Min(command.Length, verb.Length + 1));
             bool isRunning = true;
             try
             {
@@ -59,19 +59,28 @@ namespace MarkdownDocumentViewer.Xamarin.Android
                             ((MasterDetailPage)App.MainPage).IsPresented = true;
                             break;
                         case "tap":
-                            Tap(ShownPage, argument);
+                            if (!Tap(ShownPage, argument))
+                                output.WriteLine($"Nothing on the screen shows \"{argument}\".");
                             break;
                         case "type":
-                            ShownViews(ShownPage).OfType<Editor>().First().Text = argument.Replace("\\n", "\n");
+                            if (ShownViews(ShownPage).OfType<Editor>().FirstOrDefault() is Editor editor)
+                                editor.Text = argument.Replace("\\n", "\n");
+                            else
+                                output.WriteLine("No editor on the screen.");
                             break;
                         case "back":
                             // Android closes the app when no page handles the back key.
                             isRunning = App.MainPage.SendBackButtonPressed();
                             break;
                         case "link":
-                            var navigatingArgs = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = argument }, argument);
-                            ((IWebViewController)ShownViews(ShownPage).OfType<WebView>().First()).SendNavigating(navigatingArgs);
-                            output.WriteLine(navigatingArgs.Cancel ? $"Navigation to {argument} cancelled." : $"Navigating to {argument}.");
+                            if (ShownViews(ShownPage).OfType<WebView>().FirstOrDefault() is WebView webView)
+                            {
+                                var navigatingArgs = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = argument }, argument);
+                                ((IWebViewController)webView).SendNavigating(navigatingArgs);
+                                output.WriteLine(navigatingArgs.Cancel ? $"Navigation to {argument} cancelled." : $"Navigating to {argument}.");
+                            }
+                            else
+                                output.WriteLine("No web view on the screen.");
                             break;
                         case "quit":
                             isRunning = false;
@@ -94,25 +103,22 @@ namespace MarkdownDocumentViewer.Xamarin.Android
         }
 
         /// <summary>
-        /// Presses the button, or taps the list row, that shows the text.
+        /// Presses the button, or taps the list row, that shows the text; false when none does.
         /// </summary>
-        public static void Tap(Page page, string text)
+        public static bool Tap(Page page, string text)
         {
-            foreach (var view in ShownViews(page))
+            switch (ShownViews(page).FirstOrDefault(view => view is Button button && button.Text == text || view is Cell cell && CellText(cell) == text))
             {
-                if (view is Button button && button.Text == text)
-                {
+                case Button button:
                     ((IButtonController)button).SendClicked();
-                    return;
-                }
-                if (view is Cell cell && CellText(cell) == text)
-                {
+                    return true;
+                case Cell cell:
                     var listView = (ListView)cell.Parent;
                     listView.NotifyRowTapped(listView.TemplatedItems.IndexOf(cell), cell);
-                    return;
-                }
+                    return true;
+                default:
+                    return false;
             }
-            throw new ArgumentException($"Nothing on the screen shows \"{text}\".");
         }
 
         /// <summary>

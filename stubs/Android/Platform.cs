@@ -24,6 +24,11 @@ namespace MarkdownDocumentViewer.Xamarin.Android
         private readonly BlockingCollection<(SendOrPostCallback callback, object state)> queue = new();
         private int runningOperations;
 
+        /// <summary>
+        /// The thread that created the host.
+        /// </summary>
+        public Thread Thread { get; } = Thread.CurrentThread;
+
         public override void Post(SendOrPostCallback callback, object state) => queue.Add((callback, state));
 
         public override void Send(SendOrPostCallback callback, object state) => callback(state);
@@ -51,7 +56,7 @@ namespace MarkdownDocumentViewer.Xamarin.Android
 
         public PlatformServices(MainThread mainThread) => this.mainThread = mainThread;
 
-        public bool IsInvokeRequired => SynchronizationContext.Current != mainThread;
+        public bool IsInvokeRequired => Thread.CurrentThread != mainThread.Thread;
 
         public string RuntimePlatform => Device.Android;
 
