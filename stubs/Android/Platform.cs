@@ -31,8 +31,6 @@ namespace MarkdownDocumentViewer.Xamarin.Android
 
         public override void Post(SendOrPostCallback callback, object state) => queue.Add((callback, state));
 
-        public override void Send(SendOrPostCallback callback, object state) => callback(state);
-
         public override void OperationStarted() => Interlocked.Increment(ref runningOperations);
 
         public override void OperationCompleted() => Interlocked.Decrement(ref runningOperations);
@@ -67,23 +65,16 @@ namespace MarkdownDocumentViewer.Xamarin.Android
         public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
 
         /// <summary>
-        /// Android's text sizes in scaled pixels.
+        /// Android's default text size in scaled pixels; the app names no other size.
         /// </summary>
-        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
-        {
-            NamedSize.Micro => 10,
-            NamedSize.Small or NamedSize.Caption => 12,
-            NamedSize.Medium or NamedSize.Subtitle => 16,
-            NamedSize.Large or NamedSize.Title => 22,
-            NamedSize.Header => 96,
-            _ => 14
-        };
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes)
+            => size == NamedSize.Default ? 14 : throw new NotSupportedException();
 
-        public Color GetNamedColor(string name) => Color.Default;
+        public Color GetNamedColor(string name) => throw new NotSupportedException();
 
-        public Ticker CreateTicker() => new MainThreadTicker();
+        public Ticker CreateTicker() => throw new NotSupportedException();
 
-        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(widthConstraint, 40));
+        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => throw new NotSupportedException();
 
         public void StartTimer(TimeSpan interval, Func<bool> callback) => throw new NotSupportedException();
 
@@ -98,16 +89,6 @@ namespace MarkdownDocumentViewer.Xamarin.Android
         public void OpenUriAction(Uri uri) => throw new NotSupportedException();
 
         public void QuitApplication() => throw new NotSupportedException();
-
-        /// <summary>
-        /// Nothing is drawn, so animations get no frames.
-        /// </summary>
-        private class MainThreadTicker : Ticker
-        {
-            protected override void EnableTimer() { }
-
-            protected override void DisableTimer() { }
-        }
     }
 
     public class PhoneInfo : DeviceInfo
