@@ -96,9 +96,11 @@ namespace MarkdownDocumentViewer.Tests
         }
 
         [Fact]
-        public void AFailingReadIsTrackedAsAnError()
+        public void AFailingReadIsTrackedAsAnErrorAndKeepsTheText()
         {
-            Assert.StartsWith("The app stopped: FileNotFoundException", Do("tap Load from file", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".md")));
+            Do("type # Kept");
+
+            Assert.Contains("Editor, 440 high:\n# Kept\n[Compile]\n", Do("tap Load from file", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".md")));
             Assert.Contains("Crashes.TrackError: FileNotFoundException", tracking.ToString());
         }
 

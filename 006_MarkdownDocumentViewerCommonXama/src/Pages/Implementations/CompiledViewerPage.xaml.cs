@@ -37,11 +37,11 @@ namespace MarkdownDocumentViewer.Common.Xamarin.Pages.Implementations
         #region Events
 
         /// <summary>
-        /// Records a user event named after the page type each time the page appears.
+        /// Records a view event named after the page type each time the page appears.
         /// </summary>
         private void ContentPage_Appearing(object sender, EventArgs e)
         {
-            tracker.TrackEvent(PrideVan.Tracking.Abstractions.Models.TrackingEventCategoryCore.User.ToString(), GetType().Name);
+            tracker.TrackEvent(PrideVan.Tracking.Abstractions.Models.TrackingEventCategoryCore.View.ToString(), GetType().Name);
         }
 
         /// <summary>

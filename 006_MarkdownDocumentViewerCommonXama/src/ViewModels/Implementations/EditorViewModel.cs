@@ -124,12 +124,11 @@ namespace MarkdownDocumentViewer.Common.Xamarin.ViewModels.Implementations
             }
             catch (Exception exception)
             {
-                // The error is recorded and loading is cleared before rethrowing, so the caller
-                // still sees the failure.
+                // The error is recorded and loading is cleared; the command that runs this has no
+                // handler, so the failure ends here and the editor keeps its text.
                 tracker.TrackError(exception);
 
                 IsLoading = false;
-                throw;
             }
         }
 
