@@ -1,12 +1,23 @@
-using System; using System.Diagnostics; using MarkdownDocumentViewer.Xamarin.Services.Implementations.ParameterProviders; using MarkdownDocumentViewer.Xamarin.Registrations.Modules; using CommonServiceLocator; using DryIoc; using DryIoc.CommonServiceLocator; using PrideVan.ImplementationsOfRegistrationAbstractions.Autofac.Services.Implementations; using PrideVan.ImplementationsOfRegistrationAbstractions.DryIoc.Services.Implementations; using PrideVan.RegistrationAbstractions.StaticHelpers; using PrideVan.TechnologyChoice.Models; using PrideVan.Tracking.Abstractions.Interfaces; using PrideVan.Xamarin.Pages.Interfaces; using Xamarin.Forms; using ITechnologyChoiceParameterProvider = MarkdownDocumentViewer.Common.Xamarin.Services.Interfaces.ParameterProviders.ITechnologyChoiceParameterProvider; using IFeatureStatusParameterProvider = MarkdownDocumentViewer.Common.Xamarin.Services.Interfaces.ParameterProviders.IFeatureStatusParameterProvider; using TrackingEventCategoryCore = PrideVan.Tracking.Abstractions.Models.TrackingEventCategoryCore; using TrackingPerformanceEventActionCore = PrideVan.Tracking.Abstractions.Models.TrackingPerformanceEventActionCore; using TrackingParameterKeyCore = PrideVan.Tracking.Abstractions.Models.TrackingParameterKeyCore; using IFeatureStatusCoreParameterProvider = PrideVan.Xamarin.Services.Interfaces.ParameterProviders.IFeatureStatusCoreParameterProvider; using Microsoft.AppCenter;
+using System;
+using System.Diagnostics;
+using MarkdownDocumentViewer.Xamarin.Services.Implementations.ParameterProviders;
+using MarkdownDocumentViewer.Xamarin.Registrations.Modules;
+using CommonServiceLocator;
+using DryIoc.CommonServiceLocator;
+using PrideVan.ImplementationsOfRegistrationAbstractions.Autofac.Services.Implementations;
+using PrideVan.ImplementationsOfRegistrationAbstractions.DryIoc.Services.Implementations;
+using PrideVan.RegistrationAbstractions.StaticHelpers;
+using PrideVan.TechnologyChoice.Models;
+using PrideVan.Tracking.Abstractions.Interfaces;
+using PrideVan.Xamarin.Pages.Interfaces;
+using Xamarin.Forms;
+using MarkdownDocumentViewer.Common.Xamarin.Services.Interfaces.ParameterProviders;
+using PrideVan.Tracking.Abstractions.Models;
+using Microsoft.AppCenter;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
-using MarkdownDocumentViewer.Common.Xamarin.Registrations.Modules;
 using Autofac;
 using Autofac.Extras.CommonServiceLocator;
-using Autofac.Builder;
-
-
 
 namespace MarkdownDocumentViewer.Xamarin
 {

@@ -3,8 +3,6 @@ using MarkdownDocumentViewer.Xamarin.Services.Implementations.ParameterProviders
 using PrideVan.RegistrationAbstractions.Interfaces;
 using PrideVan.Xamarin.Services.Interfaces.ParameterProviders;
 
-using IFeatureStatusCoreParameterProvider = PrideVan.Xamarin.Services.Interfaces.ParameterProviders.IFeatureStatusCoreParameterProvider;
-
 namespace MarkdownDocumentViewer.Xamarin.Registrations.Modules
 {
     /// <summary>

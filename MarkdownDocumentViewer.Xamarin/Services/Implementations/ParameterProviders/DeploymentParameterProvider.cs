@@ -1,6 +1,6 @@
-using IDeploymentParameterProvider = MarkdownDocumentViewer.Common.Xamarin.Services.Interfaces.ParameterProviders.IDeploymentParameterProvider;
-using IDeploymentCoreParameterProvider = PrideVan.Xamarin.Services.Interfaces.ParameterProviders.IDeploymentCoreParameterProvider;
-using DistributionPlatform = PrideVan.Xamarin.Models.DistributionPlatform;
+using MarkdownDocumentViewer.Common.Xamarin.Services.Interfaces.ParameterProviders;
+using PrideVan.Xamarin.Models;
+using PrideVan.Xamarin.Services.Interfaces.ParameterProviders;
 
 namespace MarkdownDocumentViewer.Xamarin.Services.Implementations.ParameterProviders
 {

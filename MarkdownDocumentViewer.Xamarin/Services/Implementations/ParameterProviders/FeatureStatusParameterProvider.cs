@@ -3,9 +3,7 @@ using CommonServiceLocator;
 using PrideVan.Xamarin.Models;
 using PrideVan.Xamarin.Models.Advertisement;
 using MarkdownDocumentViewer.Common.Xamarin.Services.Interfaces.ParameterProviders;
-using IFeatureStatusCoreParameterProvider = PrideVan.Xamarin.Services.Interfaces.ParameterProviders.IFeatureStatusCoreParameterProvider;
-using IDeploymentParameterProvider = MarkdownDocumentViewer.Common.Xamarin.Services.Interfaces.ParameterProviders.IDeploymentParameterProvider;
-using IDeploymentCoreParameterProvider = PrideVan.Xamarin.Services.Interfaces.ParameterProviders.IDeploymentCoreParameterProvider;
+using PrideVan.Xamarin.Services.Interfaces.ParameterProviders;
 
 namespace MarkdownDocumentViewer.Xamarin.Services.Implementations.ParameterProviders
 {

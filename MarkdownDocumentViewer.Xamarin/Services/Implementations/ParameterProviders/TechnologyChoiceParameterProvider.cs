@@ -2,7 +2,7 @@ using MarkdownDocumentViewer.Common.Xamarin.Services.Interfaces.ParameterProvide
 using System;
 using CommonServiceLocator;
 using TechnologyChoiceServiceLocatorFramework = PrideVan.TechnologyChoice.Models.ServiceLocatorFramework;
-using DistributionPlatform = PrideVan.Xamarin.Models.DistributionPlatform;
+using PrideVan.Xamarin.Models;
 
 namespace MarkdownDocumentViewer.Xamarin.Services.Implementations.ParameterProviders
 {
