@@ -23,24 +23,23 @@ namespace PrideVan.Xamarin.ViewModels.Implementations
                 for (int i = 1; i <= Node.Level; i++)
                     text += " ";
 
-                string space;
-                var treeFolder = Node;
-                switch (treeFolder)
+                string sign;
+                switch (Node)
                 {
                     case TreeLeaf _:
-                        space = " ";
+                        sign = " ";
                         break;
-                    case TreeFolder treeFolder2:
-                        if (treeFolder2.IsExpanded)
-                            space = "-";
+                    case TreeFolder treeFolder:
+                        if (treeFolder.IsExpanded)
+                            sign = "-";
                         else
-                            space = "+";
+                            sign = "+";
                         break;
                     default:
                         throw new Exception("Unsupported type of tree node.");
                 }
 
-                text += space;
+                text += sign;
 
                 return text + " " + Node.Title;
             }

@@ -17,8 +17,8 @@ namespace PrideVan.Xamarin.Views.Implementations
         /// </summary>
         private void TextCell_Tapped(object sender, EventArgs e)
         {
-            var viewModel = (TreeNodeViewModel)(sender as TextCell).BindingContext;
-            ((TreeViewViewModel)BindingContext).ItemClicked(viewModel.Node);
+            var nodeViewModel = (TreeNodeViewModel)(sender as TextCell).BindingContext;
+            ((TreeViewViewModel)BindingContext).ItemClicked(nodeViewModel.Node);
         }
     }
 }
