@@ -41,7 +41,7 @@ namespace MarkdownDocumentViewer.Common.Xamarin.Pages.Implementations
         /// </summary>
         private void ContentPage_Appearing(object sender, EventArgs e)
         {
-            tracker.TrackEvent(PrideVan.Tracking.Abstractions.Models.TrackingEventCategoryCore.View.ToString(), GetType().Name);
+            tracker.TrackEvent(TrackingEventCategoryCore.View.ToString(), GetType().Name);
         }
 
         /// <summary>
